@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 
@@ -18,7 +20,7 @@ if (File.Exists(archivo))
 {
     using (Stream stream = File.OpenRead(archivo))
     {
-        Datos.TraspasarDatos((Datos)new BinaryFormatter().Deserialize(stream));
+        Datos.TraspasarDatos((Datos)new BinaryFormatter { Binder = new DatosBinder() }.Deserialize(stream));
     }
 }
 else
@@ -51,5 +53,18 @@ foreach (string arg in args)
     else
     {
         Console.WriteLine("unknown argument: " + arg);
+    }
+}
+
+public class DatosBinder : SerializationBinder
+{
+    public override Type BindToType(string assemblyName, string typeName)
+    {
+        Type type = Type.GetType(typeName + ", " + assemblyName);
+        if (type == typeof(Datos) || type == typeof(List<bool>) || type == typeof(List<float>))
+        {
+            return type;
+        }
+        throw new SerializationException("frappy.data holds " + typeName);
     }
 }

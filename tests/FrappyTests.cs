@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
@@ -65,7 +66,7 @@ public class FrappyTests
         Datos cargado;
         using (Stream stream = File.OpenRead(Application.persistentDataPath + "/frappy.data"))
         {
-            cargado = (Datos)new BinaryFormatter().Deserialize(stream);
+            cargado = (Datos)new BinaryFormatter { Binder = new DatosBinder() }.Deserialize(stream);
         }
         Datos.TraspasarDatos(cargado);
 
@@ -74,5 +75,12 @@ public class FrappyTests
         Assert.Equal(new List<float> { 12.5f }, Datos.nivelesRecords);
         Assert.True(Datos.conectado);
         Assert.Same(cargado, Datos.instance);
+
+        using (Stream stream = new MemoryStream())
+        {
+            new BinaryFormatter().Serialize(stream, new Colocacion(1, 2));
+            stream.Position = 0;
+            Assert.Throws<SerializationException>(() => new BinaryFormatter { Binder = new DatosBinder() }.Deserialize(stream));
+        }
     }
 }
