@@ -1,10 +1,8 @@
 using UnityEngine;
-using System.Security;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
 using System.IO;
-using System.Security.Cryptography;
 
 [System.Serializable]
 public class Colocacion
