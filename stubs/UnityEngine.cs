@@ -73,8 +73,7 @@ namespace UnityEngine
 
         private static void Call(Component component, string methodName)
         {
-            MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            method?.Invoke(component, null);
+            component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
         }
     }
 }
